@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class GUIBase_Layout : Dictionary<string, GUIBase_Widget>
+{
+	public bool isVisible;
+}
