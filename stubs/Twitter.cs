@@ -31,7 +31,7 @@ public class Twitter : MonoBehaviour
 	// Cursor "-1" asks for the first page, "0" for the empty page past the last one.
 	public static void SendRequest(string Path, RequestType Type, Dictionary<string, string> Parameters, Action<string, object> Callback)
 	{
-		Debug.Log("Twitter.SendRequest(" + Type + " " + Path + ", cursor " + Parameters["cursor"] + ")");
+		Debug.Log("Twitter.SendRequest(" + Type + " " + Path + "?" + string.Join("&", Parameters.Select(Pair => Pair.Key + "=" + Pair.Value)) + ")");
 
 		if (Account == null || Path != "/1/friends/ids.json" || Type != RequestType.Get)
 		{
