@@ -179,10 +179,10 @@ public class GuiNewsScreen : BasePopupScreen
 			}
 			// The template's "%d1" and "%d2" are replaced with the current page and the total,
 			// e.g. "3" and "15".
-			string @string = TextDatabase.instance[1010270];
-			@string = @string.Replace("%d1", this.m_ActualPage.ToString());
-			@string = @string.Replace("%d2", this.m_Texts.Count.ToString());
-			this.m_Page.SetNewText(@string);
+			string pageText = TextDatabase.instance[1010270];
+			pageText = pageText.Replace("%d1", this.m_ActualPage.ToString());
+			pageText = pageText.Replace("%d2", this.m_Texts.Count.ToString());
+			this.m_Page.SetNewText(pageText);
 			// The read mark only moves up, so going back never marks later news as unread again.
 			if (PlayerPrefs.GetInt("NewsRead", 0) < this.m_ActualPage)
 			{
