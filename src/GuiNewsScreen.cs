@@ -95,9 +95,9 @@ public class GuiNewsScreen : BasePopupScreen
 			
 			this.m_CaptionLabel = base.PrepareLabel(this.m_ScreenLayout, "Caption");
 			
-			this.m_PrevButton = GuiBaseUtils.RegisterButtonDelegate(this.m_ScreenLayout, "ButtonPrev", new GUIBase_Button.TouchDelegate(this.Prev), (GUIBase_Button.ReleaseDelegate)null);
+			this.m_PrevButton = GuiBaseUtils.RegisterButtonDelegate(this.m_ScreenLayout, "ButtonPrev", new GUIBase_Button.TouchDelegate(this.Prev), null);
 			
-			this.m_NextButton = GuiBaseUtils.RegisterButtonDelegate(this.m_ScreenLayout, "ButtonNext", new GUIBase_Button.TouchDelegate(this.Next), (GUIBase_Button.ReleaseDelegate)null);
+			this.m_NextButton = GuiBaseUtils.RegisterButtonDelegate(this.m_ScreenLayout, "ButtonNext", new GUIBase_Button.TouchDelegate(this.Next), null);
 			
 			this.m_Page = base.PrepareLabel(this.m_ScreenLayout, "PageText");
 			
