@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class Part002Tests
+public class SocialAndAnalyticsTests
 {
 	private List<bool> m_Answers = new List<bool>();
 
-	public Part002Tests()
+	public SocialAndAnalyticsTests()
 	{
 		Debug.Messages.Clear();
 	}

@@ -5,11 +5,11 @@ using Xunit;
 // The engine's state is static: the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class Part001Tests
+public class GameTests
 {
 	private GUIBase_Layout m_News = MFGuiManager.Instance.GetPivot("CityScreens").GetLayout("News");
 
-	public Part001Tests()
+	public GameTests()
 	{
 		Debug.Messages.Clear();
 		PlayerPrefs.DeleteAll();
